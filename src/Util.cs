@@ -78,7 +78,7 @@ public class Util
         }
         else
         {
-            if (int.Parse(IntPart) < 0)
+            if (long.Parse(IntPart) < 0)
             {
                 DotLength = 0;
                 ZhengShuStr = ZhengShuStr + bigLetter21;

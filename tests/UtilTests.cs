@@ -24,6 +24,12 @@ public class UtilTests
 	}
 
 	[Fact]
+	public void GetCapitalization_WritesANegativeAmountBeyondInt()
+	{
+		Assert.Equal("负叁拾亿元整", Util.GetCapitalization(-3000000000));
+	}
+
+	[Fact]
 	public void GetCapitalization_ReadsTheAmountFromText()
 	{
 		Assert.Equal("壹仟贰佰叁拾肆元伍角", Util.GetCapitalization("1234.5"));
