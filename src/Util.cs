@@ -109,6 +109,8 @@ public class Util
                 }
                 ZhengShuStr = ZhengShuStr + bigLetter17;			//添元
             }
+            else if (IntPart == "-0" && int.Parse(DotPart) > 0)  //不足一元的负数
+                ZhengShuStr = ZhengShuStr + bigLetter21;
         }
         if (DotPart != "")
         {                                                //如果小数部分不为空

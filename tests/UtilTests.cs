@@ -17,10 +17,12 @@ public class UtilTests
 		Assert.Equal(expected, Util.GetCapitalization(money));
 	}
 
-	[Fact]
-	public void GetCapitalization_WritesANegativeAmountWithFu()
+	[Theory]
+	[InlineData(-123.4, "负壹佰贰拾叁元肆角")]
+	[InlineData(-0.5, "负伍角")]
+	public void GetCapitalization_WritesANegativeAmountWithFu(double money, string expected)
 	{
-		Assert.Equal("负壹佰贰拾叁元肆角", Util.GetCapitalization(-123.4));
+		Assert.Equal(expected, Util.GetCapitalization(money));
 	}
 
 	[Fact]
