@@ -53,7 +53,7 @@ public class Util
             for (n = 0; n < IntPart.Length; n++)
             {
                 a_Length = IntPart.Length - n - 1;
-                string num = IntPart.Substring(int.Parse(n.ToString()), 1);                    //截取一位数字
+                string num = IntPart.Substring((int)n, 1);                    //截取一位数字
                 nTemp = a_Length / 4;                                                 //取商
                 nMod = a_Length % 4;                                                  //取余数
                 if (num == "0")
@@ -116,7 +116,7 @@ public class Util
         {                                                //如果小数部分不为空
             for (n = 0; n < DotPart.Length; n++)
             {
-                string num = DotPart.Substring(int.Parse(n.ToString()), 1);
+                string num = DotPart.Substring((int)n, 1);
                 if (num != "0")
                 {                      //对应小数名
                     ZhengShuStr = ZhengShuStr + bigNum[int.Parse(num)] + DotUnit[n];
