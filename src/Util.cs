@@ -29,7 +29,7 @@ public class Util
         string bigLetter21 = "负";
 
         string IntPart, DotPart, strMoney;
-        long DotLength, n, a_Length;
+        long ZeroCount, n, a_Length;
         string ZhengShuStr;
         long nTemp, nMod;
         strMoney = Money.ToString("0.00"); //要转换为汉字的字符串
@@ -49,7 +49,7 @@ public class Util
         ZhengShuStr = "";                                        //接收转换后的字符串
         if (long.Parse(IntPart) > 0) //如果整数部分不为零
         {
-            DotLength = 0;
+            ZeroCount = 0;
             for (n = 0; n < IntPart.Length; n++)
             {
                 a_Length = IntPart.Length - n - 1;
@@ -58,18 +58,18 @@ public class Util
                 nMod = a_Length % 4;                                                  //取余数
                 if (num == "0")
                 {    //零
-                    DotLength += 1;
+                    ZeroCount += 1;
                 }
                 else
                 {                            //对应整数名
-                    if (DotLength > 0)
+                    if (ZeroCount > 0)
                     {
                         ZhengShuStr = ZhengShuStr + bigNum[0];
                     }
-                    DotLength = 0;
+                    ZeroCount = 0;
                     ZhengShuStr = ZhengShuStr + bigNum[int.Parse(num)] + bigNumUnit1[nMod];
                 }
-                if (nMod == 0 && DotLength < 4)
+                if (nMod == 0 && ZeroCount < 4)
                 {     //添加整数名
                     ZhengShuStr = ZhengShuStr + bigNumUnit2[nTemp];
                 }
@@ -80,7 +80,7 @@ public class Util
         {
             if (long.Parse(IntPart) < 0)
             {
-                DotLength = 0;
+                ZeroCount = 0;
                 ZhengShuStr = ZhengShuStr + bigLetter21;
                 IntPart = IntPart.Substring(1);
                 for (int i = 0; i < IntPart.Length; i++)
@@ -91,18 +91,18 @@ public class Util
                     nMod = a_Length % 4;                                                  //取余数
                     if (num == "0")
                     {    //零
-                        DotLength += 1;
+                        ZeroCount += 1;
                     }
                     else
                     {                            //对应整数名
-                        if (DotLength > 0)
+                        if (ZeroCount > 0)
                         {
                             ZhengShuStr = ZhengShuStr + bigNum[0];
                         }
-                        DotLength = 0;
+                        ZeroCount = 0;
                         ZhengShuStr = ZhengShuStr + bigNum[int.Parse(num)] + bigNumUnit1[nMod];
                     }
-                    if (nMod == 0 && DotLength < 4)
+                    if (nMod == 0 && ZeroCount < 4)
                     {     //添加整数名
                         ZhengShuStr = ZhengShuStr + bigNumUnit2[nTemp];
                     }
